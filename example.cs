@@ -1,0 +1,2 @@
+#:project src/QRGenerator.csproj
+Console.WriteLine(new QRGenerator.QRGenerator().GenerateQR(args[0]));
